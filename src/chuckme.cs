@@ -1,0 +1,41 @@
+using UnityEngine;
+
+public class chuckme : MonoBehaviour
+{
+
+    public bool thrown;
+    public Rigidbody rb;
+    public float forwardStrenght = 500f;
+    public float upwardsStrenght = 500f;
+
+    // Use this for initialization
+    void Start()
+    {
+
+        rb = GetComponent<Rigidbody>();
+    }
+
+    // Update is called once per frame
+    void FixedUpdate()
+    {
+
+        // Mouse down is only true for one frame and FixedUpdate can miss it or see it twice; the
+        // flag allows one push per press.
+        if (Input.GetMouseButtonDown(1) && !thrown)
+        {
+            thrown = true;
+            rb.AddRelativeForce(Vector3.forward * forwardStrenght);
+            rb.AddRelativeForce(Vector3.up * upwardsStrenght);
+
+        }
+        if (Input.GetMouseButtonUp(1))
+        {
+            // Releasing the button re-arms the throw.
+            thrown = false;
+        }
+    }
+
+
+
+
+}
