@@ -196,10 +196,10 @@ public class stages : MonoBehaviour {
 
 	//Quick start game
 	public void quickStart(){
-		// Loads the scene after the last unlocked one, so a stageIs of 3 loads build index 4; the
-		// field stays incremented.
+		// Loads the first stage not finished yet: a stageIs of 3 gives stage 4, at build index 5,
+		// since stage N sits at build index N+1; the field stays incremented.
 		stage++;
-		Application.LoadLevel(stage);
+		Application.LoadLevel(stage + 1);
 	}
 
 	//Restart game upon win/lose

@@ -199,7 +199,12 @@ namespace UnityEngine
 
 		public T AddComponent<T>() where T : Component, new()
 		{
-			T c = new T();
+			return (T)AddComponent(typeof(T));
+		}
+
+		public Component AddComponent(Type componentType)
+		{
+			Component c = (Component)Activator.CreateInstance(componentType);
 			c.gameObject = this;
 			components.Add(c);
 			return c;
@@ -208,6 +213,11 @@ namespace UnityEngine
 		public T GetComponent<T>()
 		{
 			return components.OfType<T>().FirstOrDefault();
+		}
+
+		public T[] GetComponents<T>()
+		{
+			return components.OfType<T>().ToArray();
 		}
 
 		public void SetActive(bool value)

@@ -1,86 +1,123 @@
-using System;
-using System.IO;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
-public class MenuTests
+public class MenuTests : Play
 {
-	stages menu;
-	MenuSwitcher switcher;
-
-	/// <summary>A fresh run: the game's statics as at process start, new prefs, and a menu at build
-	/// index 1 holding stages and MenuSwitcher with their controls.</summary>
-	public MenuTests()
-	{
-		foreach (Type t in typeof(stages).Assembly.GetTypes())
-			if (t.Namespace == null)
-				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-					if (!f.IsLiteral && !f.IsInitOnly && !t.ContainsGenericParameters)
-						f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-		PlayerPrefs.path = Path.GetTempFileName();
-		Engine.Begin(new[] { "start", "menu" }, level =>
-		{
-			if (level == 0)
-				return;
-			GameObject ui = new GameObject("menu");
-			menu = ui.AddComponent<stages>();
-			switcher = ui.AddComponent<MenuSwitcher>();
-			foreach (object script in new object[] { menu, switcher })
-				foreach (FieldInfo f in script.GetType().GetFields())
-				{
-					Type type = f.FieldType.IsArray ? f.FieldType.GetElementType() : f.FieldType;
-					if (!typeof(dfControl).IsAssignableFrom(type))
-						continue;
-					Array controls = Array.CreateInstance(type, 7);
-					for (int i = 0; i < 7; i++)
-					{
-						GameObject o = new GameObject(f.Name + i);
-						o.transform.parent = ui.transform;
-						typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(o, null);
-						dfControl c = (dfControl)o.GetComponent<dfControl>();
-						c.IsEnabled = false;
-						controls.SetValue(c, i);
-					}
-					f.SetValue(script, f.FieldType.IsArray ? controls : controls.GetValue(0));
-				}
-			switcher.levelsPanel.IsVisible = false;
-		});
-		Engine.Frame(0.02f);
-	}
-
-	void OpenMenu()
-	{
-		Application.LoadLevel(1);
-		Engine.Frame(0.02f);
-	}
-
 	[Fact]
 	public void MenuStartRestoresSavedPositionsAndUnlocksTheirButtons()
 	{
 		PlayerPrefs.SetInt("stageIs", 1);
 		PlayerPrefs.SetInt("Level_Position_1", 2);
 		PlayerPrefs.SetInt("Level_Position_2", 1);
-		OpenMenu();
-		Assert.Equal(2, menu.stage1Pos);
-		Assert.True(menu.scene1_PosButtons[2].IsEnabled);
-		Assert.True(menu.spriteButtons[0].IsEnabled);
-		Assert.True(menu.scene2_PosButtons[1].IsEnabled);
-		Assert.False(menu.scene2_PosButtons[2].IsEnabled);
-		Assert.False(menu.spriteButtons[1].IsEnabled);
+		Run();
+		Assert.Equal(2, Get<stages>("menu").stage1Pos);
+		Assert.True(Control("scene1_PosButtons2").IsEnabled);
+		Assert.True(Control("spriteButtons0").IsEnabled);
+		Assert.True(Control("scene2_PosButtons1").IsEnabled);
+		Assert.False(Control("scene2_PosButtons2").IsEnabled);
+		Assert.False(Control("spriteButtons1").IsEnabled);
+		Assert.False(Control("scene3_PosButtons0").IsEnabled);
 	}
 
 	[Theory]
-	[InlineData(true)]
-	[InlineData(false)]
-	public void MenuSwitcherShowsTheLevelsOnlyWhenAskedAndClearsTheFlag(bool fadeLevels)
+	[InlineData("click MainMenu", true)]
+	[InlineData("key Escape", false)]
+	public void MenuSwitcherShowsTheLevelsOnlyWhenAStageAskedAndClearsTheFlag(string back, bool levels)
 	{
-		MenuSwitcher.fadeLevels = fadeLevels;
-		OpenMenu();
-		Assert.Equal(fadeLevels, switcher.levelsPanel.IsVisible);
-		Assert.Equal(!fadeLevels, switcher.titlePanel.IsVisible);
+		Run("click stage_1x1", "wait 0.1", back, "wait 0.1");
+		Assert.Equal("menu", Application.loadedLevelName);
+		Assert.Equal(levels, Control("levelsPanel").IsVisible);
+		Assert.Equal(!levels, Control("titlePanel").IsVisible);
 		Assert.False(MenuSwitcher.fadeLevels);
+	}
+
+	[Fact]
+	public void BuyingStaysLockedWhileUnpaidAndUnlocksTheScenesOncePaid()
+	{
+		Assert.Contains("purchase unlocklevels: not paid", Run("click buyLevels", "wait 0.1"));
+		Assert.True(Control("unlocks_Park_Scene0").IsVisible);
+		Assert.False(Control("MainAbstractoButton0").IsEnabled);
+		Assert.Equal(0, PlayerPrefs.GetInt("hasBoughtStages"));
+
+		InAppStore.paid = true;
+		Assert.Contains("purchase unlocklevels: paid", Run("click buyLevels", "wait 0.1"));
+		foreach (string scene in new[] { "Park", "Abstracto", "TopsyTerby" })
+		{
+			Assert.False(Control("unlocks_" + scene + "_Scene0").IsVisible);
+			Assert.True(Control("unlocks_" + scene + "_Scene2").IsVisible);
+			Assert.True(Control("Main" + scene + "Button0").IsEnabled);
+			Assert.True(Control("activateSceneSprite_" + scene).IsInteractive);
+		}
+	}
+
+	[Fact]
+	public void RestoringStaysLockedWhileUnpaidAndOncePaidUnlocksTheScenesNowAndAtTheNextStart()
+	{
+		PlayerPrefs.SetInt("Park_Level_Position", 2);
+		Assert.Contains("restore purchases: nothing to restore", Run("click RestorePurchases", "wait 0.1"));
+		Assert.False(Control("MainParkButton0").IsEnabled);
+
+		InAppStore.paid = true;
+		Run("click RestorePurchases", "wait 0.1");
+		Assert.True(Control("MainParkButton0").IsEnabled);
+		InAppStore.paid = false;
+		Restart();
+		Run();
+		Assert.True(Control("MainTopsyTerbyButton0").IsEnabled);
+		Assert.True(Control("park_Scene_PosButtons1").IsEnabled);
+		Assert.False(Control("park_Scene_PosButtons2").IsEnabled);
+	}
+
+	[Theory]
+	[InlineData("google", "market://search")]
+	[InlineData("amazon", "amzn://apps")]
+	[InlineData("ios", "itms://itunes.com")]
+	public void StoreLinksOpenForTheStoreTheStartSceneWrote(string store, string moreGames)
+	{
+		Game.store = store;
+		string shown = Run("click popTheFruit", "click galaxyClash", "click pocketPocker", "click MoreGames");
+		Assert.Equal(store, PlayerPrefs.GetString("appstore"));
+		Assert.Equal(4, shown.Split("open URL: ").Length - 1);
+		Assert.Contains("open URL: " + moreGames, shown);
+	}
+
+	[Theory]
+	[InlineData("stage_1x20", "stage20")]
+	[InlineData("mainGame", "stage1")]
+	[InlineData("quickStart", "stage1")]
+	[InlineData("park_Stage", "Volcano")]
+	[InlineData("abstracto2_Stage", "MotherBoard")]
+	[InlineData("topsyterby_Stage", "Aztec")]
+	public void MenuButtonsLoadTheirScene(string button, string scene)
+	{
+		Assert.Contains("scene loaded: ", Run("click " + button, "wait 0.1"));
+		Assert.Equal(scene, Application.loadedLevelName);
+	}
+
+	[Theory]
+	[InlineData("click restart", "stage3")]
+	[InlineData("click next", "stage4")]
+	[InlineData("click mainMenu", "menu")]
+	[InlineData("click mainMenu_WIN", "menu")]
+	[InlineData("key N", "stage4")]
+	public void StageButtonsAndKeysNavigate(string command, string scene)
+	{
+		Run("click stage_1x3", "wait 0.1", command, "wait 0.1");
+		Assert.Equal(scene, Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void QuitClosesTheGame()
+	{
+		Assert.Contains("quit", Run("click quit"));
+	}
+
+	[Fact]
+	public void PrefSetWipesThePrefs()
+	{
+		PlayerPrefs.SetInt("stageIs", 3);
+		Run("click prefSet", "wait 0.1");
+		Assert.Empty(PlayerPrefs.All);
+		Assert.False(Get<stages>("menu").prefSet);
 	}
 }
