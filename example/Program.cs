@@ -74,7 +74,12 @@ public static class Game
 					Engine.Frame(frame, () => Engine.Send(new[] { trigger }, "OnTriggerEnter", other.GetComponent<Collider>()));
 					break;
 				case "move": Named(w[1]).transform.position = new Vector3(Number(w[2]), Number(w[3]), Number(w[4])); break;
-				case "show": Show(w.Length > 1 ? Named(w[1]) : null); break;
+				case "show":
+					if (w.Length > 1)
+						ShowObject(Named(w[1]));
+					else
+						Show();
+					break;
 				default: Console.WriteLine("unknown command: " + line); break;
 			}
 		}
@@ -116,15 +121,15 @@ public static class Game
 		}
 	}
 
-	static void Show(GameObject one)
+	static void ShowObject(GameObject one)
 	{
-		if (one)
-		{
-			Rigidbody body = one.GetComponent<Rigidbody>();
-			Console.WriteLine(one.name + (one.activeInHierarchy ? "" : " (inactive)") + ": position " + one.transform.position
-				+ " rotation " + one.transform.localEulerAngles + (body ? " velocity " + body.velocity : ""));
-			return;
-		}
+		Rigidbody body = one.GetComponent<Rigidbody>();
+		Console.WriteLine(one.name + (one.activeInHierarchy ? "" : " (inactive)") + ": position " + one.transform.position
+			+ " rotation " + one.transform.localEulerAngles + (body ? " velocity " + body.velocity : ""));
+	}
+
+	static void Show()
+	{
 		Console.WriteLine("scene: " + Application.loadedLevel + " " + Application.loadedLevelName);
 		foreach (GameObject root in Engine.Objects.Where(o => o.transform.parent == null))
 			foreach (Transform t in root.transform.Tree())
@@ -213,6 +218,8 @@ public static class Game
 		t.startCam = Obj("startCam");
 		t.mainCam = Obj("mainCam");
 		Transform[] roots = new Transform[3];
+		dfLabel message = Obj("messageLabel", ui).AddComponent<dfLabel>();
+		message.IsVisible = false;
 		for (int n = 1; n <= 3; n++)
 		{
 			GameObject position = Obj("position" + n), intro = Obj("intro_Guy" + n, position), guy = Obj("fallGuy" + n, position);
@@ -220,6 +227,7 @@ public static class Game
 			root.tag = "Player";
 			root.AddComponent<Rigidbody>();
 			root.AddComponent<Collider>();
+			root.AddComponent<ragdollScript>().messageLabel = message;
 			position.SetActive(false);
 			guy.SetActive(false);
 			roots[n - 1] = root.transform;
@@ -292,6 +300,7 @@ public static class Game
 				Fill(b, ui);
 		t.winPanel.IsVisible = t.goPanel.IsVisible = t.skipBtn.IsVisible = t.upSlider.IsVisible = t.firstButton.IsVisible = false;
 		t.winPanel.Opacity = t.goPanel.Opacity = 0f;
+		t.winPanel.gameObject.AddComponent<winPanelScript>();
 		m.newLevelLabel.IsVisible = m.newPositionLabel.IsVisible = m.recordStar.IsVisible = false;
 		m.retry_Next_ButtonLabel.Text = "Retry";
 		foreach (dfButton b in m.posButtons)

@@ -52,31 +52,16 @@ public class dfTextureSprite : dfControl
 
 public class dfTweenPlayableBase : MonoBehaviour
 {
-	public float Length = 1f;
 	public bool IsPlaying;
-	protected float elapsed;
 
 	public void Play()
 	{
-		elapsed = 0f;
 		IsPlaying = true;
 	}
 }
 
-/// <summary>Moves its object from StartValue to EndValue over Length seconds once played.</summary>
 public class dfTweenVector3 : dfTweenPlayableBase
 {
-	public Vector3 StartValue, EndValue;
-
-	void Update()
-	{
-		if (IsPlaying)
-		{
-			elapsed += Time.deltaTime;
-			transform.position = Vector3.Lerp(StartValue, EndValue, elapsed / Length);
-			IsPlaying = elapsed < Length;
-		}
-	}
 }
 
 [AttributeUsage(AttributeTargets.All)]

@@ -33,7 +33,6 @@ namespace UnityEngine
 			pending = 0;
 			Time.time = 0f;
 			Input.Clear();
-			Physics.gravity = new Vector3(0, -9.81f, 0);
 		}
 
 		public static IEnumerable<GameObject> Objects { get { return objects.ToList(); } }
@@ -255,7 +254,7 @@ namespace UnityEngine
 
 		public Transform transform { get { return gameObject.transform; } }
 
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
+		public string tag { get { return gameObject.tag; } }
 
 		public T GetComponent<T>()
 		{
@@ -306,7 +305,7 @@ namespace UnityEngine
 	{
 		public Vector3 position;
 		public Vector3 localEulerAngles;
-		public List<Transform> children = new List<Transform>();
+		internal List<Transform> children = new List<Transform>();
 		Transform parentTransform;
 
 		public Transform parent
@@ -394,11 +393,6 @@ namespace UnityEngine
 		}
 
 		public static Color red { get { return new Color(1, 0, 0); } }
-
-		public override string ToString()
-		{
-			return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
-		}
 	}
 
 	public class Material : Object
@@ -477,7 +471,7 @@ namespace UnityEngine
 
 	public static class Physics
 	{
-		public static Vector3 gravity;
+		public static Vector3 gravity = new Vector3(0, -9.81f, 0);
 
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo)
 		{
