@@ -21,7 +21,7 @@ namespace UnityEngine
 		internal static List<(MonoBehaviour c, string m, float at, float rate)> invokes = new List<(MonoBehaviour, string, float, float)>();
 		static string[] levels = new string[0];
 		static Action<int> layout;
-		internal static int pending = -1;
+		static int pending = -1;
 
 		/// <summary>Starts a new run: nothing is kept, scene 0 loads on the first frame.</summary>
 		public static void Begin(string[] buildList, Action<int> sceneLayout)
