@@ -177,7 +177,7 @@ public static class Game
 				f.SetValue(script, new AudioClip { name = f.Name });
 			if (!typeof(dfControl).IsAssignableFrom(type) && !typeof(dfTweenPlayableBase).IsAssignableFrom(type))
 				continue;
-			Array all = Array.CreateInstance(type, f.FieldType.IsArray ? (f.Name == "spriteButtons" ? 7 : 3) : 1);
+			Array all = Array.CreateInstance(type, f.FieldType.IsArray ? (f.Name == "spriteButtons" ? 8 : 3) : 1);
 			for (int i = 0; i < all.Length; i++)
 				all.SetValue(Obj(f.FieldType.IsArray ? f.Name + i : f.Name, ui).AddComponent(type), i);
 			f.SetValue(script, f.FieldType.IsArray ? all : all.GetValue(0));

@@ -355,7 +355,6 @@ public class ThrowScript : MonoBehaviour
 	public void setFwd()
 	{
 		fwdStop = false;
-		heightStop = false;
 		AudioSource.PlayClipAtPoint(PressedSound,transform.position);
 	}
 

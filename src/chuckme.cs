@@ -16,10 +16,10 @@ public class chuckme : MonoBehaviour
     }
 
     // Update is called once per frame
-    void FixedUpdate()
+    void Update()
     {
 
-        // Mouse down is only true for one frame and FixedUpdate can miss it or see it twice; the
+        // Mouse down and up are only true for one frame, so they are read here every frame; the
         // flag allows one push per press.
         if (Input.GetMouseButtonDown(1) && !thrown)
         {

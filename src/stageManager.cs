@@ -426,6 +426,24 @@ public class stageManager : MonoBehaviour {
 			}
 			if(atPosition_3){PlayerPrefs.SetInt("stageIs", 8);chartboost.SendMessage("ShowChartboostAd");} // Unlock Next level
 		}		
+		if(currentStage == 9)
+		{
+			if(atPosition_1)
+			{
+				if(PlayerPrefs.GetInt("Level_Position_9")<=0){
+				PlayerPrefs.SetInt("Level_Position_9",1);
+				}
+				chartboost.SendMessage("ShowChartboostAd");
+			}
+			if(atPosition_2)
+			{
+				if(PlayerPrefs.GetInt("Level_Position_9")<=1){
+				PlayerPrefs.SetInt("Level_Position_9",2);
+				}
+				chartboost.SendMessage("ShowChartboostAd");
+			}
+			if(atPosition_3){PlayerPrefs.SetInt("stageIs", 9);chartboost.SendMessage("ShowChartboostAd");} // Unlock Next level
+		}
 		// Named scenes store one higher than indexed stages: 2 after position 1 and 3 after
 		// position 2. The following scene is seeded at 1 when this one's last position is beaten.
 		if(Application.loadedLevelName == "Volcano")

@@ -351,8 +351,8 @@ public class stages : MonoBehaviour {
 		//scenes - not -buttons because sprite buttons dont cut off text with sections
         if (stage >= 1)
         {
-            // Stage N enables sprite button N-1 and the position buttons of scene N+1, so stage 7
-            // reaches scene 8.
+            // Stage N enables sprite button N-1 and the position buttons of scene N+1, so stage 8
+            // reaches scene 9.
             spriteButtons[0].IsEnabled = true;
 			spriteButtons[0].IsInteractive = true;
 
@@ -494,6 +494,27 @@ public class stages : MonoBehaviour {
             if (stage8Pos >= 2)
             {
                 scene8_PosButtons[2].IsEnabled = true;
+            }
+
+        }
+
+        if (stage >= 8)
+        {
+            spriteButtons[7].IsEnabled = true;
+            spriteButtons[7].IsInteractive = true;
+
+			//scene 9
+            if (stage9Pos >= 0)
+            {
+                scene9_PosButtons[0].IsEnabled = true;
+            }
+            if (stage9Pos >= 1)
+            {
+                scene9_PosButtons[1].IsEnabled = true;
+            }
+            if (stage9Pos >= 2)
+            {
+                scene9_PosButtons[2].IsEnabled = true;
             }
 
         }

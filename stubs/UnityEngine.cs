@@ -1,8 +1,9 @@
 // Stand-in for the Unity engine: a plain host for the game's scripts, not Unity. It keeps game
-// objects with their components and parents, runs Start, FixedUpdate, Update and LateUpdate when
-// the host steps a frame (Engine.Frame), delivers SendMessage by method name, runs Invoke, loads the
-// host's scenes by build index or name, and prints what a player would see or hear. No physics
-// simulation and no rendering: the host moves objects and makes them collide.
+// objects with their components and parents, runs Start, FixedUpdate (once per 0.02 s of game time,
+// Unity's fixed step), Update and LateUpdate when the host steps a frame (Engine.Frame), delivers
+// SendMessage by method name, runs Invoke, loads the host's scenes by build index or name, and
+// prints what a player would see or hear. No physics simulation and no rendering: the host moves
+// objects and makes them collide.
 // Camera.ScreenPointToRay: a screen point (x, y) is taken as world units from the camera, and the
 // ray runs from there along +z. Physics.Raycast: each collider is a ball of radius 0.5 around its
 // object's position; the nearest one that the ray passes through is hit.
@@ -22,6 +23,7 @@ namespace UnityEngine
 		static string[] levels = new string[0];
 		static Action<int> layout;
 		static int pending = -1;
+		static float fixedTime;
 
 		/// <summary>Starts a new run: nothing is kept, scene 0 loads on the first frame.</summary>
 		public static void Begin(string[] buildList, Action<int> sceneLayout)
@@ -31,7 +33,7 @@ namespace UnityEngine
 			levels = buildList;
 			layout = sceneLayout;
 			pending = 0;
-			Time.time = 0f;
+			Time.time = fixedTime = 0f;
 			Input.Clear();
 		}
 
@@ -80,7 +82,8 @@ namespace UnityEngine
 				}
 			Time.deltaTime = dt;
 			Time.time += dt;
-			Each("FixedUpdate");
+			for (; fixedTime + 0.02f <= Time.time; fixedTime += 0.02f)
+				Each("FixedUpdate");
 			if (physics != null)
 				physics();
 			Each("Update");

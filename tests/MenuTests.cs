@@ -17,6 +17,11 @@ public class MenuTests : Play
 		Assert.False(Control("scene2_PosButtons2").IsEnabled);
 		Assert.False(Control("spriteButtons1").IsEnabled);
 		Assert.False(Control("scene3_PosButtons0").IsEnabled);
+		PlayerPrefs.SetInt("stageIs", 8);
+		Restart();
+		Run();
+		Assert.True(Control("spriteButtons7").IsEnabled);
+		Assert.True(Control("scene9_PosButtons0").IsEnabled);
 	}
 
 	[Theory]

@@ -66,6 +66,10 @@ public class StageTests : Play
 		Assert.Equal(fwd, t.fwdPower);
 		Assert.Equal(fwd, Get<dfSlider>("leftSlider").Value);
 		Assert.Equal(up, Get<dfSlider>("upSlider").Value);
+		Run("click restart", "wait 0.5", "click setHeight");
+		fwd = Get<ThrowScript>("gameManager").fwdPower;
+		Run("click setFwd", "wait 0.5");
+		Assert.Equal(fwd, Get<ThrowScript>("gameManager").fwdPower);
 	}
 
 	[Fact]
@@ -169,6 +173,7 @@ public class StageTests : Play
 	[Theory]
 	[InlineData("stage_1x4", 1, "Level_Position_4", 1)]
 	[InlineData("stage_1x4", 2, "Level_Position_4", 2)]
+	[InlineData("stage_1x9", 2, "Level_Position_9", 2)]
 	[InlineData("abstracto2_Stage", 1, "Abstracto_Level_Position", 2)]
 	[InlineData("abstracto2_Stage", 2, "Abstracto_Level_Position", 3)]
 	[InlineData("abstracto2_Stage", 3, "TopsyTerby_Level_Position", 1)]
@@ -285,6 +290,8 @@ public class StageTests : Play
 		Assert.Equal("(0.00, 10.00, 10.00)", Get<Rigidbody>("chuckme").velocity.ToString());
 		Run("mouse 1");
 		Assert.Equal("(0.00, 20.00, 20.00)", Get<Rigidbody>("chuckme").velocity.ToString());
+		Run("mouse 1", "mouse 1", "mouse 1", "mouse 1", "mouse 1");
+		Assert.Equal("(0.00, 70.00, 70.00)", Get<Rigidbody>("chuckme").velocity.ToString());
 	}
 
 	[Fact]
