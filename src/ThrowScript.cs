@@ -232,9 +232,7 @@ public class ThrowScript : MonoBehaviour
 		// Held key reloads the next build index every frame it is down.
 		if (Input.GetKey(KeyCode.N))
 		{
-			int saveLevel = Application.loadedLevel;
-			saveLevel++;
-			Application.LoadLevel(saveLevel);
+			Application.LoadLevel(Application.loadedLevel + 1);
 		}
 
 	}
@@ -390,8 +388,7 @@ public class ThrowScript : MonoBehaviour
 		}
 		else
 		{
-			int saveLevel = Application.loadedLevel;
-			Application.LoadLevel(saveLevel);
+			Application.LoadLevel(Application.loadedLevel);
 		}
 	}
 

@@ -77,7 +77,6 @@ public class stageManager : MonoBehaviour {
 
 
 		
-		int lvlMax = PlayerPrefs.GetInt("stageIs"); //Max amount of levels it's in  
 		// The stage number is the scene build index minus one. For example, scene index 3 gives
 		// stage 2, which reads "Level_Position_2". Reordering scenes in the build changes which
 		// key each scene uses.
@@ -274,7 +273,6 @@ public class stageManager : MonoBehaviour {
 	{
 	// On indexed stages, beating position 1 stores 1 and beating position 2 stores 2. Beating
 	// position 3 writes the stage number to "stageIs", which means stage 2 stores 2.
-	int lvlMax = PlayerPrefs.GetInt("stageIs"); //Max amount of levels it's in 
 		if(currentStage == 1)
 		{
 			if(atPosition_1)

@@ -246,9 +246,7 @@ public class stages : MonoBehaviour {
 		if(endedGame == false){
 			
 			// Relies on levels sitting in consecutive build indices.
-			int level = Application.loadedLevel;
-			level++;
-			Application.LoadLevel(level);
+			Application.LoadLevel(Application.loadedLevel + 1);
 			
 		}else{
 		mainMenu();
